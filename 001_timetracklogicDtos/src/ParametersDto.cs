@@ -1,0 +1,6 @@
+namespace time.track.logic.Dtos
+{
+	public class ParametersDto
+	{
+	}
+}
