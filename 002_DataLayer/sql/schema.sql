@@ -173,6 +173,63 @@ CREATE TABLE Reasons (
 
 -- [J7 J10-J16] Utilizadores, escalas, zonas de acesso, emails, pedidos de material, pacotes de horas, exceções, reasons
 
+CREATE TABLE ScalesServices (
+	IdScalesServices uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text
+);
+
+CREATE TABLE UsersScales (
+	Id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdUsers uuid,
+	IdScalesServices uuid,
+	CreatedAt timestamp NOT NULL DEFAULT now(),
+	UpdatedAt timestamp,
+	DeletedAt timestamp
+);
+
+CREATE TABLE AccessZones (
+	IdAccessZones uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text
+);
+
+CREATE TABLE AccessZonesDevices (
+	IdAccessZonesDevices uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdAccessZones uuid,
+	IdDevices uuid
+);
+
+CREATE TABLE CountPeopleRegister (
+	IdCountPeopleRegister uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdDevices uuid,
+	Date timestamp NOT NULL,
+	NumberOfPeople int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE EmailsSent (
+	IdEmailsSent uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	Email text,
+	Subject text,
+	Date timestamp NOT NULL
+);
+
+CREATE TABLE MaterialRequestOptions (
+	IdMaterialRequestOptions uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text NOT NULL,
+	Enable bool NOT NULL DEFAULT true
+);
+
+CREATE TABLE HoursPackageReasonsConfigurations (
+	IdHoursPackageReasonsConfigurations uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text NOT NULL,
+	NumberMinutes int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE ExceptionTypes (
+	IdExceptionTypes uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text
+);
+
 -- [J17 J18] Provas de vida
 
 -- [J9 J19-J25] Documentos, centros de custo, ajudas de custo, listas, parâmetros, ausências e férias, limpezas

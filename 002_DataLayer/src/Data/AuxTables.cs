@@ -49,11 +49,11 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// GetAllUsersEnable
+		/// Obtêm os utilizadores ativos
 		/// </summary>
 		public DataTable GetAllUsersEnable()
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM Users WHERE Active ORDER BY Name");
 		}
 
 		/// <summary>
@@ -107,35 +107,37 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// UpdateUserLogin
+		/// Altera o username e o utilizador da AD; -10 caso outro utilizador ja tenha esse username
 		/// </summary>
 		public int UpdateUserLogin(string idUser, string username, string usernameAD)
 		{
-			throw new NotImplementedException();
+			return this.ExecuteIfUnique("SELECT 1 FROM Users WHERE Username = @username AND IdUsers <> @idUser::uuid",
+				"UPDATE Users SET Username = @username, UsernameAD = @usernameAD WHERE IdUsers = @idUser::uuid", new { idUser, username, usernameAD });
 		}
 
 		/// <summary>
-		/// AddUsersScales
+		/// Associa a escala (ScalesServices) ao utilizador
 		/// </summary>
 		public int AddUsersScales(string idUser, string id_ScalesServices)
 		{
-			throw new NotImplementedException();
+			return this.Execute("INSERT INTO UsersScales (IdUsers, IdScalesServices) VALUES (@idUser::uuid, @id_ScalesServices::uuid)", new { idUser, id_ScalesServices });
 		}
 
 		/// <summary>
-		/// DeleteUsersScales
+		/// Remove todas as escalas do utilizador
 		/// </summary>
 		public int DeleteUsersScales(string idUsers)
 		{
-			throw new NotImplementedException();
+			return this.Execute("DELETE FROM UsersScales WHERE IdUsers = @idUsers::uuid", new { idUsers });
 		}
 
 		/// <summary>
-		/// GetUsersScales
+		/// Obtêm as escalas do utilizador, com o nome da escala
 		/// </summary>
 		public DataTable GetUsersScales(string idUsers)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT us.*, s.Name FROM UsersScales us JOIN ScalesServices s ON s.IdScalesServices = us.IdScalesServices
+				WHERE us.IdUsers = @idUsers::uuid ORDER BY s.Name", new { idUsers });
 		}
 
 		/// <summary>
@@ -171,131 +173,142 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// GetTotalDistinctEntriesByZones
+		/// Obtêm, por zona de acesso, o número de funcionários distintos com movimentos nessa zona entre as datas (Total)
 		/// </summary>
 		public DataTable GetTotalDistinctEntriesByZones(DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT z.IdAccessZones, z.Name, COUNT(DISTINCT m.IdEmployee) AS Total FROM AccessZones z
+				LEFT JOIN Moviments m ON m.IdZones = z.IdAccessZones AND m.Date BETWEEN @startDate AND @endDate
+				GROUP BY z.IdAccessZones, z.Name ORDER BY z.Name", new { startDate, endDate });
 		}
 
 		/// <summary>
-		/// GetAllAcessZones
+		/// Obtêm todas as zonas de acesso
 		/// </summary>
 		public DataTable GetAllAcessZones()
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM AccessZones ORDER BY Name");
 		}
 
 		/// <summary>
-		/// GetAllAccessZonesDevices
+		/// Obtêm os equipamentos da zona de acesso
 		/// </summary>
 		public DataTable GetAllAccessZonesDevices(string idAccessZones)
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM AccessZonesDevices WHERE IdAccessZones = @idAccessZones::uuid", new { idAccessZones });
 		}
 
 		/// <summary>
-		/// GetLastCountPeopleRegisterByDevices
+		/// Obtêm o último registo de contagem de pessoas de cada equipamento da lista de ids separados por vírgulas
 		/// </summary>
 		public DataTable GetLastCountPeopleRegisterByDevices(string listIdDevices)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT DISTINCT ON (IdDevices) * FROM CountPeopleRegister
+				WHERE IdDevices = ANY(string_to_array(@listIdDevices, ',')::uuid[]) ORDER BY IdDevices, Date DESC", new { listIdDevices });
 		}
 
 		/// <summary>
-		/// GetEmailsSentByEmployeesAndDate
+		/// Obtêm os emails enviados aos funcionários da lista de ids separados por vírgulas entre as datas
 		/// </summary>
 		public DataTable GetEmailsSentByEmployeesAndDate(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT * FROM EmailsSent WHERE IdEmployees = ANY(string_to_array(@listIdEmployees, ',')::uuid[])
+				AND Date BETWEEN @startDate AND @endDate ORDER BY Date", new { listIdEmployees, startDate, endDate });
 		}
 
 		/// <summary>
-		/// GetAllMaterialRequestOptions
+		/// Obtêm as material request options da lista de ids separados por vírgulas (vazia: todas); com all a false só as ativas
 		/// </summary>
 		public DataTable GetAllMaterialRequestOptions(string listIdMaterialRequestOptions, bool all)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT * FROM MaterialRequestOptions WHERE (@listIdMaterialRequestOptions = ''
+				OR IdMaterialRequestOptions = ANY(string_to_array(@listIdMaterialRequestOptions, ',')::uuid[])) AND (@all OR Enable)
+				ORDER BY Name", new { listIdMaterialRequestOptions, all });
 		}
 
 		/// <summary>
-		/// GetMaterialRequestOptions
+		/// Obtêm a material request option pelo id
 		/// </summary>
 		public DataTable GetMaterialRequestOptions(string id)
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM MaterialRequestOptions WHERE IdMaterialRequestOptions = @id::uuid", new { id });
 		}
 
 		/// <summary>
-		/// AddMaterialRequestOptions
+		/// Adiciona uma material request option; -10 caso o nome ja exista
 		/// </summary>
 		public int AddMaterialRequestOptions(string name, bool enable)
 		{
-			throw new NotImplementedException();
+			return this.ExecuteIfUnique("SELECT 1 FROM MaterialRequestOptions WHERE Name = @name",
+				"INSERT INTO MaterialRequestOptions (Name, Enable) VALUES (@name, @enable)", new { name, enable });
 		}
 
 		/// <summary>
-		/// UpdateMaterialRequestOptions
+		/// Altera o nome e o estado da material request option; -10 caso outra ja tenha esse nome
 		/// </summary>
 		public int UpdateMaterialRequestOptions(string id, string name, bool enable)
 		{
-			throw new NotImplementedException();
+			return this.ExecuteIfUnique("SELECT 1 FROM MaterialRequestOptions WHERE Name = @name AND IdMaterialRequestOptions <> @id::uuid",
+				"UPDATE MaterialRequestOptions SET Name = @name, Enable = @enable WHERE IdMaterialRequestOptions = @id::uuid", new { id, name, enable });
 		}
 
 		/// <summary>
-		/// DeleteMaterialRequestOptions
+		/// Remove a material request option
 		/// </summary>
 		public int DeleteMaterialRequestOptions(string id)
 		{
-			throw new NotImplementedException();
+			return this.Execute("DELETE FROM MaterialRequestOptions WHERE IdMaterialRequestOptions = @id::uuid", new { id });
 		}
 
 		/// <summary>
-		/// GetAllHoursPackageReasonsConfigurations
+		/// Obtêm todas as configurações de pacotes de horas das reasons
 		/// </summary>
 		public DataTable GetAllHoursPackageReasonsConfigurations()
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM HoursPackageReasonsConfigurations ORDER BY Name");
 		}
 
 		/// <summary>
-		/// AddHoursPackageReasonsConfigurations
+		/// Adiciona uma configuração de pacote de horas com o número de minutos; -10 caso o nome ja exista
 		/// </summary>
 		public int AddHoursPackageReasonsConfigurations(string name, int numberMinutes)
 		{
-			throw new NotImplementedException();
+			return this.ExecuteIfUnique("SELECT 1 FROM HoursPackageReasonsConfigurations WHERE Name = @name",
+				"INSERT INTO HoursPackageReasonsConfigurations (Name, NumberMinutes) VALUES (@name, @numberMinutes)", new { name, numberMinutes });
 		}
 
 		/// <summary>
-		/// UpdateHoursPackageReasonsConfigurations
+		/// Altera o número de minutos da configuração de pacote de horas
 		/// </summary>
 		public int UpdateHoursPackageReasonsConfigurations(string id, int numberMinutes)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE HoursPackageReasonsConfigurations SET NumberMinutes = @numberMinutes WHERE IdHoursPackageReasonsConfigurations = @id::uuid",
+				new { id, numberMinutes });
 		}
 
 		/// <summary>
-		/// DeleteHoursPackageReasonsConfigurations
+		/// Remove a configuração de pacote de horas
 		/// </summary>
 		public int DeleteHoursPackageReasonsConfigurations(string id)
 		{
-			throw new NotImplementedException();
+			return this.Execute("DELETE FROM HoursPackageReasonsConfigurations WHERE IdHoursPackageReasonsConfigurations = @id::uuid", new { id });
 		}
 
 		/// <summary>
-		/// GetAllExceptionType
+		/// Obtêm todos os tipos de exceção
 		/// </summary>
 		public DataTable GetAllExceptionType()
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM ExceptionTypes ORDER BY Name");
 		}
 
 		/// <summary>
-		/// UpdateReasonsCode
+		/// Altera o nome, a descrição, o código e a abreviatura da reason
 		/// </summary>
 		public int UpdateReasonsCode(string idReasons, string name, string description, string code, string abbreviation)
 		{
-			throw new NotImplementedException();
+			return this.Execute(@"UPDATE Reasons SET Name = @name, Description = @description, Code = @code, Abbreviation = @abbreviation
+				WHERE IdReasons = @idReasons::uuid", new { idReasons, name, description, code, abbreviation });
 		}
 
 		/// <summary>
@@ -339,6 +352,14 @@ namespace DataLayer.Data
 		{
 			return this.Query(@"SELECT f.* FROM RolesFunctions rf JOIN Functions f ON f.IdFunctions = rf.IdFunctions
 				WHERE rf.IdRoles = @idRoles::uuid ORDER BY f.Name", new { idRoles });
+		}
+
+		/// <summary>
+		/// Executa o comando caso a consulta de verificação não devolva linhas; -10 caso devolva (o valor ja existe)
+		/// </summary>
+		private int ExecuteIfUnique(string existsSql, string sql, object args)
+		{
+			return this.Scalar(existsSql, args) != null ? -10 : this.Execute(sql, args);
 		}
 	}
 }

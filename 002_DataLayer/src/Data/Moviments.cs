@@ -25,11 +25,11 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// UpdateMovementsZones
+		/// Altera a zona de acesso do movimento
 		/// </summary>
 		public int UpdateMovementsZones(string idMoviments, string idZones)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE Moviments SET IdZones = @idZones::uuid WHERE IdMoviments = @idMoviments::uuid", new { idMoviments, idZones });
 		}
 
 		/// <summary>
