@@ -79,11 +79,7 @@ namespace DataLayer.Data
 		/// </summary>
 		public int AddDocumentsType(string name)
 		{
-			if (this.Scalar("SELECT 1 FROM DocumentsType WHERE Name = @name", new { name }) != null)
-			{
-				return -10;
-			}
-			return this.Execute("INSERT INTO DocumentsType (Name) VALUES (@name)", new { name });
+			return this.ExecuteIfUnique("SELECT 1 FROM DocumentsType WHERE Name = @name", "INSERT INTO DocumentsType (Name) VALUES (@name)", new { name });
 		}
 
 		/// <summary>
@@ -91,11 +87,8 @@ namespace DataLayer.Data
 		/// </summary>
 		public int UpdateDocumentsType(string id, string name)
 		{
-			if (this.Scalar("SELECT 1 FROM DocumentsType WHERE Name = @name AND IdDocumentsType <> @id::uuid", new { id, name }) != null)
-			{
-				return -10;
-			}
-			return this.Execute("UPDATE DocumentsType SET Name = @name WHERE IdDocumentsType = @id::uuid", new { id, name });
+			return this.ExecuteIfUnique("SELECT 1 FROM DocumentsType WHERE Name = @name AND IdDocumentsType <> @id::uuid",
+				"UPDATE DocumentsType SET Name = @name WHERE IdDocumentsType = @id::uuid", new { id, name });
 		}
 
 		/// <summary>
