@@ -182,3 +182,43 @@ CREATE TABLE Reasons (
 -- [J32-J34] Tarefas e registos de trabalho
 
 -- [J35-J39] Exportação e consultas de movimentos, avisos, alertas
+
+CREATE TABLE Warnings (
+	IdWarning uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Title text,
+	Description text,
+	PublishDate timestamp NOT NULL DEFAULT now(),
+	EntryDate timestamp NOT NULL DEFAULT now(),
+	IdEmployee uuid
+);
+
+CREATE TABLE WarningsEmployees (
+	IdWarningsEmployees uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdWarning uuid,
+	IdEmployees uuid,
+	Readed bool NOT NULL DEFAULT false,
+	DateReaded timestamp
+);
+
+CREATE TABLE WarningsDocuments (
+	IdWarningsDocuments uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdWarnings uuid,
+	DocumentName text
+);
+
+CREATE TABLE WarningsDocumentsEmployees (
+	Id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdWarningsDocuments uuid,
+	IdEmployees uuid,
+	Download bool NOT NULL DEFAULT false,
+	DateDownload timestamp,
+	Readed bool NOT NULL DEFAULT false,
+	DateReaded timestamp,
+	CreatedAt timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE AlertsEmail (
+	IdAlertsEmail uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdAlerts uuid,
+	Email text
+);

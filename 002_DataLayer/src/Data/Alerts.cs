@@ -9,11 +9,11 @@ namespace DataLayer.Data
 	public class Alerts : DataAccess
 	{
 		/// <summary>
-		/// GetAlertsEmailByAlert
+		/// Obtêm os endereços de e-mail do alerta
 		/// </summary>
 		public DataTable GetAlertsEmailByAlert(string idAlerts)
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM AlertsEmail WHERE IdAlerts = @idAlerts::uuid ORDER BY Email", new { idAlerts });
 		}
 	}
 }

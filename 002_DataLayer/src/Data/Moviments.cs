@@ -9,19 +9,19 @@ namespace DataLayer.Data
 	public class Moviments : DataAccess
 	{
 		/// <summary>
-		/// GetTaskMovementsNotSentToEticadata
+		/// Obtêm os movimentos feitos numa tarefa que ainda não foram enviados para o Eticadata
 		/// </summary>
 		public DataTable GetTaskMovementsNotSentToEticadata()
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM Moviments WHERE idTaskManagement IS NOT NULL AND NOT SentToEticadata ORDER BY Date");
 		}
 
 		/// <summary>
-		/// UpdateMovimentsSentToEticadata
+		/// Marca como enviados para o Eticadata os movimentos da lista (ids separados por vírgulas)
 		/// </summary>
 		public int UpdateMovimentsSentToEticadata(string listIdMoviments)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE Moviments SET SentToEticadata = true WHERE IdMoviments = ANY(string_to_array(@listIdMoviments, ',')::uuid[])", new { listIdMoviments });
 		}
 
 		/// <summary>
@@ -33,51 +33,53 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// GetDriveMovements
+		/// Obtêm os movimentos de condução dos funcionários da lista (ids separados por vírgulas) entre as datas
 		/// </summary>
 		public DataTable GetDriveMovements(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.EmployeesMovements(listIdEmployees, startDate, endDate, " AND m.DriveMovement");
 		}
 
 		/// <summary>
-		/// GetDeviceMovementsLocation
+		/// Obtêm os movimentos com posição (latitude e longitude) do funcionário idEmployees (ou da lista de ids separados por vírgulas) entre as datas
 		/// </summary>
 		public DataTable GetDeviceMovementsLocation(string idEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.EmployeesMovements(idEmployees, startDate, endDate, " AND m.Latitude IS NOT NULL AND m.Longitude IS NOT NULL");
 		}
 
 		/// <summary>
-		/// GetEmployeesMovimentsFromInterval
+		/// Obtêm os movimentos dos funcionários da lista (ids separados por vírgulas) entre as datas start e end
 		/// </summary>
 		public DataTable GetEmployeesMovimentsFromInterval(string listIdEmployees, DateTime start, DateTime end)
 		{
-			throw new NotImplementedException();
+			return this.EmployeesMovements(listIdEmployees, start, end, "");
 		}
 
 		/// <summary>
-		/// GetMovementsNotExported
+		/// Obtêm os movimentos ainda não exportados dos funcionários da lista (ids separados por vírgulas)
 		/// </summary>
 		public DataTable GetMovementsNotExported(string listIdEmployees)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT * FROM Moviments WHERE NOT Exported AND IdEmployee = ANY(string_to_array(@listIdEmployees, ',')::uuid[])
+				ORDER BY IdEmployee, Date", new { listIdEmployees });
 		}
 
 		/// <summary>
-		/// UpdateMovimentsExported
+		/// Marca como exportados os movimentos da lista (ids separados por vírgulas)
 		/// </summary>
 		public int UpdateMovimentsExported(string listIdMoviments)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE Moviments SET Exported = true WHERE IdMoviments = ANY(string_to_array(@listIdMoviments, ',')::uuid[])", new { listIdMoviments });
 		}
 
 		/// <summary>
-		/// GetTaskManagementMovements
+		/// Obtêm os movimentos feitos numa tarefa, com o nome da tarefa (TaskManagementName), dos funcionários da lista (ids separados por vírgulas) entre as datas
 		/// </summary>
 		public DataTable GetTaskManagementMovements(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.EmployeesMovements(listIdEmployees, startDate, endDate, " AND m.idTaskManagement IS NOT NULL",
+				", (SELECT t.Name FROM TaskManagement t WHERE t.IdTaskManagement = m.idTaskManagement) AS TaskManagementName");
 		}
 
 		/// <summary>
@@ -86,6 +88,16 @@ namespace DataLayer.Data
 		public int DeleteExceptions(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
 			throw new NotImplementedException();
+		}
+
+		/// <summary>
+		/// Obtêm os movimentos dos funcionários da lista (ids separados por vírgulas) entre as datas que cumprem a condição,
+		/// com as colunas extra indicadas
+		/// </summary>
+		private DataTable EmployeesMovements(string listIdEmployees, DateTime startDate, DateTime endDate, string condition, string columns = "")
+		{
+			return this.Query($@"SELECT m.*{columns} FROM Moviments m WHERE m.IdEmployee = ANY(string_to_array(@listIdEmployees, ',')::uuid[])
+				AND m.Date BETWEEN @startDate AND @endDate{condition} ORDER BY m.Date", new { listIdEmployees, startDate, endDate });
 		}
 	}
 }

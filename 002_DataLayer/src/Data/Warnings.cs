@@ -9,51 +9,58 @@ namespace DataLayer.Data
 	public class Warnings : DataAccess
 	{
 		/// <summary>
-		/// UpdateWarningsDocumentsEmployeesDownload
+		/// Marca o documento do aviso (linha id de WarningsDocumentsEmployees) como descarregado pelo funcionário, com a data
 		/// </summary>
 		public int UpdateWarningsDocumentsEmployeesDownload(string id)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE WarningsDocumentsEmployees SET Download = true, DateDownload = now() WHERE Id = @id::uuid", new { id });
 		}
 
 		/// <summary>
-		/// UpdateWarningsDocumentsEmployeesReaded
+		/// Marca o documento do aviso (linha id de WarningsDocumentsEmployees) como lido pelo funcionário, com a data
 		/// </summary>
 		public int UpdateWarningsDocumentsEmployeesReaded(string id)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE WarningsDocumentsEmployees SET Readed = true, DateReaded = now() WHERE Id = @id::uuid", new { id });
 		}
 
 		/// <summary>
-		/// UpdateWarningsEmployeesReaded
+		/// Marca o aviso do funcionário (linha id de WarningsEmployees) como lido, com a data
 		/// </summary>
 		public int UpdateWarningsEmployeesReaded(string id)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE WarningsEmployees SET Readed = true, DateReaded = now() WHERE IdWarningsEmployees = @id::uuid", new { id });
 		}
 
 		/// <summary>
-		/// GetWarningsDocumentsEmployees
+		/// Obtêm o estado (descarregado, lido) do documento do aviso para o funcionário
 		/// </summary>
 		public DataTable GetWarningsDocumentsEmployees(string idWarningsDocuments, string idEmployees)
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM WarningsDocumentsEmployees WHERE IdWarningsDocuments = @idWarningsDocuments::uuid AND IdEmployees = @idEmployees::uuid",
+				new { idWarningsDocuments, idEmployees });
 		}
 
 		/// <summary>
-		/// GetWarningsDocumentsEmployeesByWarnings
+		/// Obtêm o estado dos documentos dos avisos da lista para os funcionários da lista (ids separados por vírgulas),
+		/// com o aviso e o nome do documento, entregues ao funcionário (CreatedAt) entre as datas
 		/// </summary>
 		public DataTable GetWarningsDocumentsEmployeesByWarnings(string listIdWarnings, string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT de.*, d.IdWarnings, d.DocumentName FROM WarningsDocumentsEmployees de
+				JOIN WarningsDocuments d ON d.IdWarningsDocuments = de.IdWarningsDocuments
+				WHERE d.IdWarnings = ANY(string_to_array(@listIdWarnings, ',')::uuid[]) AND de.IdEmployees = ANY(string_to_array(@listIdEmployees, ',')::uuid[])
+				AND de.CreatedAt BETWEEN @startDate AND @endDate ORDER BY d.IdWarnings, de.IdEmployees", new { listIdWarnings, listIdEmployees, startDate, endDate });
 		}
 
 		/// <summary>
-		/// GetWarningsByEmployee
+		/// Obtêm os avisos do funcionário, com a linha de WarningsEmployees (id e estado de leitura), do mais recente para o mais antigo
 		/// </summary>
 		public DataTable GetWarningsByEmployee(string idEmployees)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT w.*, we.IdWarningsEmployees, we.Readed, we.DateReaded FROM Warnings w
+				JOIN WarningsEmployees we ON we.IdWarning = w.IdWarning WHERE we.IdEmployees = @idEmployees::uuid
+				ORDER BY w.PublishDate DESC", new { idEmployees });
 		}
 	}
 }
