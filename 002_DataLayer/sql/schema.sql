@@ -171,6 +171,38 @@ CREATE TABLE Reasons (
 
 -- [J5 J6] Reservas da cantina e exportação para o PHC
 
+CREATE TABLE CanteenMenu (
+	IdCanteenMenu uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text
+);
+
+CREATE TABLE CanteenPlatesType (
+	IdCanteenPlatesType uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text
+);
+
+CREATE TABLE CanteenPlates (
+	IdCanteenPlates uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdCanteenPlatesType uuid,
+	Name text
+);
+
+CREATE TABLE CanteenMenuPlates (
+	IdCanteenMenuPlates uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdCanteenMenu uuid,
+	IdCanteenPlates uuid,
+	Date timestamp
+);
+
+CREATE TABLE CanteenMenuReservations (
+	IdCanteenMenuReservations uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	IdCanteenMenuPlates uuid,
+	DateReservation timestamp NOT NULL,
+	Processed bool NOT NULL DEFAULT false,
+	SentToPhc bool NOT NULL DEFAULT false
+);
+
 -- [J7 J10-J16] Utilizadores, escalas, zonas de acesso, emails, pedidos de material, pacotes de horas, exceções, reasons
 
 -- [J17 J18] Provas de vida

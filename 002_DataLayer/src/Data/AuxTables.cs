@@ -9,43 +9,72 @@ namespace DataLayer.Data
 	public class AuxTables : DataAccess
 	{
 		/// <summary>
-		/// MakeCanteenMenuReservations
+		/// Reserva para o funcionário, na data, cada prato do menu da lista idCanteenMenuPlates (ids separados por vírgulas).
+		/// Com onlyOnePlateType só aceita um prato de cada tipo de prato; sem allowSelectIndividualPlates os pratos têm de cobrir
+		/// todos os tipos de prato que o menu oferece nessa data (refeição completa); caso contrário retorna 0.
+		/// -10 caso já tenha reservas nessa data, -20 caso o período de reserva tenha passado (ver ReservationPeriodAllows),
+		/// -30 caso tenha reservas já processadas nessa data.
 		/// </summary>
 		public int MakeCanteenMenuReservations(string idEmployees, string idCanteenMenuPlates, DateTime dateReservation, bool onlyOnePlateType, bool allowSelectIndividualPlates, bool reservationsNeedToBeInWeekBefore, int dayOfWeekUntilAllowReservation, int minNumberDaysToMakeReservation, DateTime startTime)
 		{
-			throw new NotImplementedException();
+			object processed = this.Scalar("SELECT bool_or(Processed) FROM CanteenMenuReservations WHERE IdEmployees = @idEmployees::uuid AND DateReservation = @dateReservation::date", new { idEmployees, dateReservation });
+			if (processed != null)
+			{
+				return (bool)processed ? -30 : -10;
+			}
+			if (!this.ReservationPeriodAllows(dateReservation, reservationsNeedToBeInWeekBefore, dayOfWeekUntilAllowReservation, minNumberDaysToMakeReservation, startTime))
+			{
+				return -20;
+			}
+			var args = new { idEmployees, idCanteenMenuPlates, dateReservation, onlyOnePlateType, allowSelectIndividualPlates };
+			if (this.Scalar(@"SELECT (NOT @onlyOnePlateType OR count(*) = count(DISTINCT p.IdCanteenPlatesType))
+					AND (@allowSelectIndividualPlates OR count(DISTINCT p.IdCanteenPlatesType) = (SELECT count(DISTINCT p2.IdCanteenPlatesType)
+						FROM CanteenMenuPlates m2 JOIN CanteenPlates p2 ON p2.IdCanteenPlates = m2.IdCanteenPlates WHERE m2.Date = @dateReservation::date
+						AND m2.IdCanteenMenu IN (SELECT IdCanteenMenu FROM CanteenMenuPlates WHERE IdCanteenMenuPlates = ANY(string_to_array(@idCanteenMenuPlates, ',')::uuid[]))))
+				FROM CanteenMenuPlates mp JOIN CanteenPlates p ON p.IdCanteenPlates = mp.IdCanteenPlates
+				WHERE mp.IdCanteenMenuPlates = ANY(string_to_array(@idCanteenMenuPlates, ',')::uuid[])", args) is not true)
+			{
+				return 0;
+			}
+			return this.Execute(@"INSERT INTO CanteenMenuReservations (IdEmployees, IdCanteenMenuPlates, DateReservation)
+				SELECT @idEmployees::uuid, unnest(string_to_array(@idCanteenMenuPlates, ',')::uuid[]), @dateReservation::date", args);
 		}
 
 		/// <summary>
-		/// DeleteCanteenMenuReservations
+		/// Remove as reservas da lista de ids separados por vírgulas; -20 caso o período de reserva, com minNumberOfDaysToCancel
+		/// como número de dias, já tenha passado (ver ReservationPeriodAllows)
 		/// </summary>
 		public int DeleteCanteenMenuReservations(string listIds, DateTime dateReservation, bool reservationsNeedToBeInWeekBefore, int dayOfWeekUntilAllowReservation, int minNumberOfDaysToCancel, DateTime startTime)
 		{
-			throw new NotImplementedException();
+			return this.ReservationPeriodAllows(dateReservation, reservationsNeedToBeInWeekBefore, dayOfWeekUntilAllowReservation, minNumberOfDaysToCancel, startTime)
+				? this.Execute("DELETE FROM CanteenMenuReservations WHERE IdCanteenMenuReservations = ANY(string_to_array(@listIds, ',')::uuid[])", new { listIds })
+				: -20;
 		}
 
 		/// <summary>
-		/// GetListCanteenMenuReservations
+		/// Obtêm as reservas do menu entre as datas, com o funcionário e o prato; option: 0 todas, 1 só as processadas, 2 só as não processadas
 		/// </summary>
 		public DataTable GetListCanteenMenuReservations(string idCanteenMenu, DateTime startDate, DateTime endDate, int option)
 		{
-			throw new NotImplementedException();
+			return this.GetCanteenMenuReservations("SELECT r.*, e.Name AS EmployeeName, e.Number AS EmployeeNumber, p.Name AS PlateName, t.Name AS PlateTypeName",
+				"ORDER BY r.DateReservation, e.Name, t.Name", idCanteenMenu, startDate, endDate, option);
 		}
 
 		/// <summary>
-		/// ConfirmCanteenMenuReservations
+		/// Marca como processadas as reservas da lista de ids separados por vírgulas
 		/// </summary>
 		public int ConfirmCanteenMenuReservations(string listIds)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE CanteenMenuReservations SET Processed = true WHERE IdCanteenMenuReservations = ANY(string_to_array(@listIds, ',')::uuid[])", new { listIds });
 		}
 
 		/// <summary>
-		/// GetCanteenMenuReservationsPlates
+		/// Obtêm o número de reservas (Total) de cada prato do menu em cada dia entre as datas; option: 0 todas, 1 só as processadas, 2 só as não processadas
 		/// </summary>
 		public DataTable GetCanteenMenuReservationsPlates(string idCanteenMenu, DateTime startDate, DateTime endDate, int option)
 		{
-			throw new NotImplementedException();
+			return this.GetCanteenMenuReservations("SELECT r.DateReservation, p.IdCanteenPlates, p.Name, t.Name AS PlateTypeName, count(*) AS Total",
+				"GROUP BY r.DateReservation, p.IdCanteenPlates, p.Name, t.Name ORDER BY r.DateReservation, t.Name, p.Name", idCanteenMenu, startDate, endDate, option);
 		}
 
 		/// <summary>
@@ -139,35 +168,37 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// GetCanteenPlatesByName
+		/// Obtêm os pratos da cantina com esse nome
 		/// </summary>
 		public DataTable GetCanteenPlatesByName(string name)
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM CanteenPlates WHERE Name = @name", new { name });
 		}
 
 		/// <summary>
-		/// GetCanteenMenuByName
+		/// Obtêm os menus da cantina com esse nome
 		/// </summary>
 		public DataTable GetCanteenMenuByName(string name)
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT * FROM CanteenMenu WHERE Name = @name", new { name });
 		}
 
 		/// <summary>
-		/// GetCanteenMenuReservationsToPhc
+		/// Obtêm as reservas processadas e ainda não enviadas para o PHC dos funcionários da lista (ids separados por vírgulas) entre as datas
 		/// </summary>
 		public DataTable GetCanteenMenuReservationsToPhc(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.Query("SELECT r.*, e.Name AS EmployeeName, e.Number AS EmployeeNumber, p.Name AS PlateName, t.Name AS PlateTypeName, m.Name AS MenuName"
+				+ CanteenReservationsFrom + @"r.IdEmployees = ANY(string_to_array(@listIdEmployees, ',')::uuid[]) AND r.Processed AND NOT r.SentToPhc
+				ORDER BY r.DateReservation, e.Number", new { listIdEmployees, startDate, endDate });
 		}
 
 		/// <summary>
-		/// UpdateCanteenMenuReservationsSendToPhc
+		/// Marca a reserva como enviada para o PHC
 		/// </summary>
 		public int UpdateCanteenMenuReservationsSendToPhc(string id)
 		{
-			throw new NotImplementedException();
+			return this.Execute("UPDATE CanteenMenuReservations SET SentToPhc = true WHERE IdCanteenMenuReservations = @id::uuid", new { id });
 		}
 
 		/// <summary>
@@ -339,6 +370,35 @@ namespace DataLayer.Data
 		{
 			return this.Query(@"SELECT f.* FROM RolesFunctions rf JOIN Functions f ON f.IdFunctions = rf.IdFunctions
 				WHERE rf.IdRoles = @idRoles::uuid ORDER BY f.Name", new { idRoles });
+		}
+
+		const string CanteenReservationsFrom = @" FROM CanteenMenuReservations r
+			JOIN CanteenMenuPlates mp ON mp.IdCanteenMenuPlates = r.IdCanteenMenuPlates JOIN CanteenMenu m ON m.IdCanteenMenu = mp.IdCanteenMenu
+			JOIN CanteenPlates p ON p.IdCanteenPlates = mp.IdCanteenPlates LEFT JOIN CanteenPlatesType t ON t.IdCanteenPlatesType = p.IdCanteenPlatesType
+			LEFT JOIN Employees e ON e.IdEmployees = r.IdEmployees
+			WHERE r.DateReservation BETWEEN @startDate::date AND @endDate::date AND ";
+
+		/// <summary>
+		/// Reservas do menu entre as datas; option: 0 todas, 1 só as processadas, 2 só as não processadas
+		/// </summary>
+		private DataTable GetCanteenMenuReservations(string select, string end, string idCanteenMenu, DateTime startDate, DateTime endDate, int option)
+		{
+			return this.Query(select + CanteenReservationsFrom + "mp.IdCanteenMenu = @idCanteenMenu::uuid AND (@option = 0 OR r.Processed = (@option = 1)) " + end,
+				new { idCanteenMenu, startDate, endDate, option });
+		}
+
+		/// <summary>
+		/// Regra do período de reserva (semanas de segunda a domingo). Com reservationsNeedToBeInWeekBefore, startTime tem de ser
+		/// numa semana anterior à de dateReservation e, na semana imediatamente anterior, até ao dia dayOfWeekUntilAllowReservation
+		/// (numerado como DayOfWeek: 0 domingo ... 6 sábado) inclusive; sem ela, dateReservation tem de ser pelo menos minNumberOfDays
+		/// dias depois da data de startTime.
+		/// </summary>
+		private bool ReservationPeriodAllows(DateTime dateReservation, bool reservationsNeedToBeInWeekBefore, int dayOfWeekUntilAllowReservation, int minNumberOfDays, DateTime startTime)
+		{
+			DateTime week = dateReservation.Date.AddDays(-(((int)dateReservation.DayOfWeek + 6) % 7));
+			return reservationsNeedToBeInWeekBefore
+				? startTime < week.AddDays((dayOfWeekUntilAllowReservation + 6) % 7 - 6)
+				: dateReservation.Date >= startTime.Date.AddDays(minNumberOfDays);
 		}
 	}
 }
