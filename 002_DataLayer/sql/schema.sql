@@ -175,6 +175,16 @@ CREATE TABLE Reasons (
 
 -- [J17 J18] Provas de vida
 
+CREATE TABLE EmployeesProofOfLife (
+	Id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	DateProofOfLife timestamp,
+	DateNextProofOfLife timestamp,
+	DateRealProofOfLife timestamp,
+	Notes text,
+	Valid bool NOT NULL DEFAULT true
+);
+
 -- [J9 J19-J25] Documentos, centros de custo, ajudas de custo, listas, parâmetros, ausências e férias, limpezas
 
 -- [J26-J31] Dias de trabalho, refeições, dias bloqueados, horários, alterações de horário
