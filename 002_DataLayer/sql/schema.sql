@@ -177,6 +177,93 @@ CREATE TABLE Reasons (
 
 -- [J9 J19-J25] Documentos, centros de custo, ajudas de custo, listas, parâmetros, ausências e férias, limpezas
 
+CREATE TABLE EmployeesDocumentsType (
+	IdEmployeesDocumentsType uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	IdDocumentsType uuid
+);
+
+CREATE TABLE CostCenter (
+	IdCostCenter uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text
+);
+
+CREATE TABLE EmployeesCostCenter (
+	IdEmployeesCostCenter uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	IdCostCenter uuid
+);
+
+CREATE TABLE EmployeesCostCenterAllocation (
+	IdEmployeesCostCenterAllocation uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	IdCostCenter uuid,
+	StartDate timestamp NOT NULL,
+	EndDate timestamp NOT NULL,
+	Percentage int NOT NULL DEFAULT 0,
+	ManualChange bool NOT NULL DEFAULT false,
+	Approved bool NOT NULL DEFAULT false
+);
+
+CREATE TABLE ContingentValuesTravelBreak (
+	IdContingentValuesTravelBreak uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	StartDate timestamp NOT NULL,
+	EndDate timestamp NOT NULL,
+	Value double precision NOT NULL DEFAULT 0
+);
+
+CREATE TABLE EmployeesDependencies (
+	IdEmployeesDependencies uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployeesFather uuid,
+	IdEmployeesChild uuid
+);
+
+CREATE TABLE EmployeesParameters (
+	IdEmployeesParameters uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid NOT NULL,
+	ParameterName text NOT NULL,
+	Value text,
+	UNIQUE (IdEmployees, ParameterName)
+);
+
+CREATE TABLE Absences (
+	IdAbsences uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	IdReasons uuid,
+	StartDate timestamp NOT NULL,
+	EndDate timestamp NOT NULL,
+	Approved bool NOT NULL DEFAULT false
+);
+
+CREATE TABLE Vacations (
+	IdVacations uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	StartDate timestamp NOT NULL,
+	EndDate timestamp NOT NULL,
+	Observations text,
+	Approved bool NOT NULL DEFAULT false,
+	NumberDays double precision NOT NULL DEFAULT 0,
+	TypeVacation uuid,
+	Old bool NOT NULL DEFAULT false,
+	IdVacationsImport uuid,
+	IdVacationsType uuid,
+	ApprovedByAdmin bool NOT NULL DEFAULT false,
+	ApprovedBySuperior bool NOT NULL DEFAULT false
+);
+
+CREATE TABLE SystemFaults (
+	IdSystemFaults uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	Date timestamp NOT NULL
+);
+
+CREATE TABLE Exceptions (
+	IdExceptions uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployees uuid,
+	Date timestamp NOT NULL
+);
+
 -- [J26-J31] Dias de trabalho, refeições, dias bloqueados, horários, alterações de horário
 
 -- [J32-J34] Tarefas e registos de trabalho

@@ -9,19 +9,25 @@ namespace DataLayer.Data
 	public class Employees : DataAccess
 	{
 		/// <summary>
-		/// GetAllEmployeesByUserAndSector
+		/// Obtêm os funcionários cujo utilizador está no setor, desde que o utilizador <paramref name="idUser"/> também esteja nesse setor;
+		/// com <paramref name="filterEmployees"/> deixa de fora os utilizadores marcados com NotAppearOnSectorsAddMovements
 		/// </summary>
 		public DataTable GetAllEmployeesByUserAndSector(string idUser, string idSectors, bool filterEmployees)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT e.* FROM Employees e JOIN Users u ON u.IdEmployees = e.IdEmployees
+				JOIN UsersSectors us ON us.IdUsers = u.IdUsers AND us.IdSectors = @idSectors::uuid
+				WHERE NOT (@filterEmployees AND u.NotAppearOnSectorsAddMovements)
+				AND EXISTS (SELECT 1 FROM UsersSectors s WHERE s.IdUsers = @idUser::uuid AND s.IdSectors = @idSectors::uuid)
+				ORDER BY e.Name", new { idUser, idSectors, filterEmployees });
 		}
 
 		/// <summary>
-		/// UpdateEmployeeParameter
+		/// Guarda o valor do parâmetro do funcionário com esse nome, substituindo o valor anterior
 		/// </summary>
 		public int UpdateEmployeeParameter(string idEmployees, string parameterName, string value)
 		{
-			throw new NotImplementedException();
+			return this.Execute(@"INSERT INTO EmployeesParameters (IdEmployees, ParameterName, Value) VALUES (@idEmployees::uuid, @parameterName, @value)
+				ON CONFLICT (IdEmployees, ParameterName) DO UPDATE SET Value = EXCLUDED.Value", new { idEmployees, parameterName, value });
 		}
 
 		/// <summary>
@@ -113,107 +119,112 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// AddEmployeesDocumentsType
+		/// Associa o documents type ao funcionário; devolve o id novo, ou "0" caso ocorra um erro
 		/// </summary>
 		public string AddEmployeesDocumentsType(string idEmployees, string idDocumentsType)
 		{
-			throw new NotImplementedException();
+			return this.AddEmployeesLink("DocumentsType", idEmployees, idDocumentsType);
 		}
 
 		/// <summary>
-		/// DeleteEmployeesDocumentsType
+		/// Remove a associação do documents type ao funcionário
 		/// </summary>
 		public int DeleteEmployeesDocumentsType(string id)
 		{
-			throw new NotImplementedException();
+			return this.DeleteById("EmployeesDocumentsType", id);
 		}
 
 		/// <summary>
-		/// GetEmployeesDocumentsType
+		/// Obtêm os documents types do funcionário, com o nome
 		/// </summary>
 		public DataTable GetEmployeesDocumentsType(string idEmployees)
 		{
-			throw new NotImplementedException();
+			return this.GetEmployeesLinks("DocumentsType", idEmployees);
 		}
 
 		/// <summary>
-		/// GetListOfIdsEmployeesDocumentsType
+		/// Obtêm os ids dos documents types do funcionário separados por vírgulas ("" se não houver)
 		/// </summary>
 		public string GetListOfIdsEmployeesDocumentsType(string idEmployees)
 		{
-			throw new NotImplementedException();
+			return Convert.ToString(this.Scalar("SELECT string_agg(IdDocumentsType::text, ',') FROM EmployeesDocumentsType WHERE IdEmployees = @idEmployees::uuid", new { idEmployees }));
 		}
 
 		/// <summary>
-		/// AddEmployeesCostCenter
+		/// Associa o centro de custos ao funcionário; devolve o id novo, ou "0" caso ocorra um erro
 		/// </summary>
 		public string AddEmployeesCostCenter(string idEmployees, string idCostCenter)
 		{
-			throw new NotImplementedException();
+			return this.AddEmployeesLink("CostCenter", idEmployees, idCostCenter);
 		}
 
 		/// <summary>
-		/// DeleteEmployeesCostCenter
+		/// Remove a associação do centro de custos ao funcionário
 		/// </summary>
 		public int DeleteEmployeesCostCenter(string id)
 		{
-			throw new NotImplementedException();
+			return this.DeleteById("EmployeesCostCenter", id);
 		}
 
 		/// <summary>
-		/// GetEmployeesCostCenter
+		/// Obtêm os centros de custos do funcionário, com o nome
 		/// </summary>
 		public DataTable GetEmployeesCostCenter(string idEmployees)
 		{
-			throw new NotImplementedException();
+			return this.GetEmployeesLinks("CostCenter", idEmployees);
 		}
 
 		/// <summary>
-		/// GetEmployeeContingentValuesTravelBreakByDate
+		/// Obtêm os valores de ajudas de custo do funcionário em vigor no dia <paramref name="date"/>
 		/// </summary>
 		public DataTable GetEmployeeContingentValuesTravelBreakByDate(string idEmployee, DateTime date)
 		{
-			throw new NotImplementedException();
+			return this.TravelBreakByDate("v.*", "", idEmployee, date);
 		}
 
 		/// <summary>
-		/// GetAbsencesEmployeeContingentValuesTravelBreakByDate
+		/// Obtêm as ausências do funcionário no dia <paramref name="date"/>, cada uma com o valor de ajudas de custo em vigor nesse dia
 		/// </summary>
 		public DataTable GetAbsencesEmployeeContingentValuesTravelBreakByDate(string idEmployee, DateTime date)
 		{
-			throw new NotImplementedException();
+			return this.TravelBreakByDate("a.*, v.IdContingentValuesTravelBreak, v.Value", "JOIN Absences a ON a.IdEmployees = v.IdEmployees AND @date::date BETWEEN a.StartDate::date AND a.EndDate::date", idEmployee, date);
 		}
 
 		/// <summary>
-		/// GetEmployeesDependencies
+		/// Obtêm os funcionários de quem o funcionário <paramref name="idEmployeesChild"/> depende
 		/// </summary>
 		public DataTable GetEmployeesDependencies(string idEmployeesChild)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT e.* FROM EmployeesDependencies d JOIN Employees e ON e.IdEmployees = d.IdEmployeesFather
+				WHERE d.IdEmployeesChild = @idEmployeesChild::uuid ORDER BY e.Name", new { idEmployeesChild });
 		}
 
 		/// <summary>
-		/// GetEmployeesByTask
+		/// Obtêm os funcionários cujo utilizador está num setor da tarefa, dos departamentos da lista (ids separados por vírgulas);
+		/// com <paramref name="idEmployees"/> preenchido só esse funcionário
 		/// </summary>
 		public DataTable GetEmployeesByTask(string idTaskManagement, string listDepartments, string idEmployees)
 		{
-			throw new NotImplementedException();
+			return this.Query(@"SELECT DISTINCT e.* FROM TaskManagementSectors ts JOIN UsersSectors us ON us.IdSectors = ts.IdSectors
+				JOIN Users u ON u.IdUsers = us.IdUsers JOIN Employees e ON e.IdEmployees = u.IdEmployees
+				WHERE ts.IdTaskManagement = @idTaskManagement::uuid AND e.IdDepartment = ANY(string_to_array(@listDepartments, ',')::uuid[])
+				AND (@idEmployees = '' OR e.IdEmployees = NULLIF(@idEmployees, '')::uuid) ORDER BY e.Name", new { idTaskManagement, listDepartments, idEmployees });
 		}
 
 		/// <summary>
-		/// GetAllEmployeesAbsences
+		/// Obtêm as ausências dos funcionários da lista que se sobrepõem às datas; com <paramref name="onlyApproved"/> só as aprovadas
 		/// </summary>
 		public DataTable GetAllEmployeesAbsences(string listIdEmployees, DateTime startDate, DateTime endDate, bool onlyApproved)
 		{
-			throw new NotImplementedException();
+			return this.GetOverlapping("Absences", listIdEmployees, startDate, endDate, onlyApproved);
 		}
 
 		/// <summary>
-		/// GetAllEmployeesVacations
+		/// Obtêm as férias dos funcionários da lista que se sobrepõem às datas
 		/// </summary>
 		public DataTable GetAllEmployeesVacations(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.GetOverlapping("Vacations", listIdEmployees, startDate, endDate, false);
 		}
 
 		/// <summary>
@@ -226,43 +237,48 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// DeleteAllEmployeesSystemFaults
+		/// Remove as faltas do sistema dos funcionários da lista entre as datas
 		/// </summary>
 		public int DeleteAllEmployeesSystemFaults(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.Execute(@"DELETE FROM SystemFaults WHERE IdEmployees = ANY(string_to_array(@listIdEmployees, ',')::uuid[])
+				AND Date BETWEEN @startDate AND @endDate", new { listIdEmployees, startDate, endDate });
 		}
 
 		/// <summary>
-		/// AddEmployeesCostCenterAllocation
+		/// Adiciona uma alocação do funcionário ao centro de custos entre as datas; devolve o id novo, ou "0" caso ocorra um erro
 		/// </summary>
 		public string AddEmployeesCostCenterAllocation(string idEmployees, string idCostCenter, DateTime startDate, DateTime endDate, int percentage, bool manualChange, bool approved)
 		{
-			throw new NotImplementedException();
+			return this.Scalar(@"INSERT INTO EmployeesCostCenterAllocation (IdEmployees, IdCostCenter, StartDate, EndDate, Percentage, ManualChange, Approved)
+				VALUES (@idEmployees::uuid, @idCostCenter::uuid, @startDate, @endDate, @percentage, @manualChange, @approved) RETURNING IdEmployeesCostCenterAllocation::text",
+				new { idEmployees, idCostCenter, startDate, endDate, percentage, manualChange, approved }) as string ?? "0";
 		}
 
 		/// <summary>
-		/// UpdateEmployeesCostCenterAllocation
+		/// Altera a alocação ao centro de custos
 		/// </summary>
 		public int UpdateEmployeesCostCenterAllocation(string id, string idEmployees, string idCostCenter, DateTime startDate, DateTime endDate, int percentage, bool manualChange, bool approved)
 		{
-			throw new NotImplementedException();
+			return this.Execute(@"UPDATE EmployeesCostCenterAllocation SET IdEmployees = @idEmployees::uuid, IdCostCenter = @idCostCenter::uuid, StartDate = @startDate,
+				EndDate = @endDate, Percentage = @percentage, ManualChange = @manualChange, Approved = @approved WHERE IdEmployeesCostCenterAllocation = @id::uuid",
+				new { id, idEmployees, idCostCenter, startDate, endDate, percentage, manualChange, approved });
 		}
 
 		/// <summary>
-		/// DeleteEmployeesCostCenterAllocation
+		/// Remove a alocação ao centro de custos
 		/// </summary>
 		public int DeleteEmployeesCostCenterAllocation(string id)
 		{
-			throw new NotImplementedException();
+			return this.DeleteById("EmployeesCostCenterAllocation", id);
 		}
 
 		/// <summary>
-		/// GetEmployeesCostCenterAllocation
+		/// Obtêm as alocações a centros de custos dos funcionários da lista que se sobrepõem às datas
 		/// </summary>
 		public DataTable GetEmployeesCostCenterAllocation(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.GetOverlapping("EmployeesCostCenterAllocation", listIdEmployees, startDate, endDate, false);
 		}
 
 		/// <summary>
@@ -271,6 +287,51 @@ namespace DataLayer.Data
 		public DataTable getEmployee(string idEmployees, bool onlyEnable)
 		{
 			return this.Query("SELECT * FROM Employees WHERE IdEmployees = @idEmployees::uuid AND (Enable OR NOT @onlyEnable)", new { idEmployees, onlyEnable });
+		}
+
+		/// <summary>
+		/// Associa ao funcionário uma linha de <paramref name="type"/> (DocumentsType, CostCenter) na tabela Employees{type}; devolve o id novo ou "0"
+		/// </summary>
+		private string AddEmployeesLink(string type, string idEmployees, string idType)
+		{
+			return this.Scalar($"INSERT INTO Employees{type} (IdEmployees, Id{type}) VALUES (@idEmployees::uuid, @idType::uuid) RETURNING IdEmployees{type}::text",
+				new { idEmployees, idType }) as string ?? "0";
+		}
+
+		/// <summary>
+		/// Obtêm as linhas de Employees{type} do funcionário com o nome da linha de <paramref name="type"/>
+		/// </summary>
+		private DataTable GetEmployeesLinks(string type, string idEmployees)
+		{
+			return this.Query($@"SELECT l.*, t.Name FROM Employees{type} l JOIN {type} t ON t.Id{type} = l.Id{type}
+				WHERE l.IdEmployees = @idEmployees::uuid ORDER BY t.Name", new { idEmployees });
+		}
+
+		/// <summary>
+		/// Remove a linha da tabela pelo id (coluna Id{table})
+		/// </summary>
+		private int DeleteById(string table, string id)
+		{
+			return this.Execute($"DELETE FROM {table} WHERE Id{table} = @id::uuid", new { id });
+		}
+
+		/// <summary>
+		/// Obtêm as linhas da tabela dos funcionários da lista que se sobrepõem às datas; com <paramref name="onlyApproved"/> só as aprovadas
+		/// </summary>
+		private DataTable GetOverlapping(string table, string listIdEmployees, DateTime startDate, DateTime endDate, bool onlyApproved)
+		{
+			return this.Query($@"SELECT * FROM {table} WHERE IdEmployees = ANY(string_to_array(@listIdEmployees, ',')::uuid[])
+				AND StartDate <= @endDate AND EndDate >= @startDate AND (Approved OR NOT @onlyApproved) ORDER BY IdEmployees, StartDate",
+				new { listIdEmployees, startDate, endDate, onlyApproved });
+		}
+
+		/// <summary>
+		/// Obtêm <paramref name="columns"/> dos valores de ajudas de custo (v) do funcionário em vigor no dia, com <paramref name="join"/> acrescentado
+		/// </summary>
+		private DataTable TravelBreakByDate(string columns, string join, string idEmployee, DateTime date)
+		{
+			return this.Query($@"SELECT {columns} FROM ContingentValuesTravelBreak v {join}
+				WHERE v.IdEmployees = @idEmployee::uuid AND @date::date BETWEEN v.StartDate::date AND v.EndDate::date", new { idEmployee, date });
 		}
 	}
 }

@@ -81,11 +81,12 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// DeleteExceptions
+		/// Remove as exceções dos funcionários da lista entre as datas
 		/// </summary>
 		public int DeleteExceptions(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			throw new NotImplementedException();
+			return this.Execute(@"DELETE FROM Exceptions WHERE IdEmployees = ANY(string_to_array(@listIdEmployees, ',')::uuid[])
+				AND Date BETWEEN @startDate AND @endDate", new { listIdEmployees, startDate, endDate });
 		}
 	}
 }
