@@ -179,6 +179,64 @@ CREATE TABLE Reasons (
 
 -- [J26-J31] Dias de trabalho, refeições, dias bloqueados, horários, alterações de horário
 
+CREATE TABLE WorkResume (
+	IdWorkResume uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployee uuid,
+	Date timestamp NOT NULL,
+	Meal int NOT NULL DEFAULT 0,
+	Closed bool NOT NULL DEFAULT false,
+	ClosedToEmployees bool NOT NULL DEFAULT false,
+	EfectiveWorkHoursManual bool NOT NULL DEFAULT false,
+	EfectiveWorkHoursManualValue timestamp,
+	Observations text,
+	DriveHour bool NOT NULL DEFAULT false,
+	ValidatedForExport bool NOT NULL DEFAULT false
+);
+
+-- Horário mensal do funcionário: Days[n] é o IdSchedules do dia n do mês
+CREATE TABLE MonthSchedules (
+	IdMonthSchedules uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployee uuid,
+	Year int NOT NULL,
+	Month int NOT NULL,
+	Days uuid[]
+);
+
+CREATE TABLE EmployeesServiceScale (
+	IdEmployeesServiceScale uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployee uuid,
+	IdScalesServices uuid,
+	Date timestamp NOT NULL
+);
+
+CREATE TABLE SchedulesChanges (
+	IdScheduleChange uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Date timestamp NOT NULL,
+	Day int,
+	Month int,
+	Year int,
+	IdEmployee uuid,
+	IdScheduleAfter uuid,
+	IdScheduleBefore uuid,
+	Comments text,
+	Status int NOT NULL DEFAULT 1
+);
+
+CREATE TABLE SchedulesChangesRequest (
+	Id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdEmployeesRequest uuid,
+	IdEmployeesTarget1 uuid,
+	IdEmployeesTarget2 uuid,
+	IdSchedulesEmployee1 uuid,
+	IdSchedulesEmployee2 uuid,
+	Date timestamp NOT NULL,
+	Status int NOT NULL DEFAULT 0,
+	StatusSuperior int NOT NULL DEFAULT 0,
+	CreatedAt timestamp NOT NULL DEFAULT now(),
+	UpdatedAt timestamp,
+	DeletedAt timestamp
+);
+
 -- [J32-J34] Tarefas e registos de trabalho
 
 -- [J35-J39] Exportação e consultas de movimentos, avisos, alertas
