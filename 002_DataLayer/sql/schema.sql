@@ -181,4 +181,29 @@ CREATE TABLE Reasons (
 
 -- [J32-J34] Tarefas e registos de trabalho
 
+CREATE TABLE Machines (
+	IdMachines uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	Name text
+);
+
+CREATE TABLE TaskManagementEmployeesOrMachinesMovements (
+	IdTaskManagementEmployeesOrMachinesMovements uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+	IdTaskManagement uuid,
+	IdEmployees uuid,
+	IdMachines uuid,
+	IdSectors uuid,
+	IdEmployeesThatStarted uuid,
+	IdEmployeesThatFinished uuid,
+	StartDate timestamp NOT NULL,
+	EndDate timestamp,
+	Done bool NOT NULL DEFAULT false,
+	Approved bool NOT NULL DEFAULT true,
+	NormalHours timestamp,
+	ExtraHours timestamp,
+	BreakHours timestamp,
+	OnBreak bool NOT NULL DEFAULT false,
+	DriveHours timestamp,
+	Observations text
+);
+
 -- [J35-J39] Exportação e consultas de movimentos, avisos, alertas
