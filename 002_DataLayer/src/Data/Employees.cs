@@ -244,8 +244,7 @@ namespace DataLayer.Data
 		/// </summary>
 		public DataTable GetAllEmployeesMovements(string listIdEmployees, DateTime startDate, DateTime endDate)
 		{
-			return this.Query(@"SELECT * FROM Moviments WHERE IdEmployee = ANY(string_to_array(@listIdEmployees, ',')::uuid[])
-				AND Date BETWEEN @startDate AND @endDate ORDER BY Date", new { listIdEmployees, startDate, endDate });
+			return new Moviments().GetEmployeesMovimentsFromInterval(listIdEmployees, startDate, endDate);
 		}
 
 		/// <summary>
