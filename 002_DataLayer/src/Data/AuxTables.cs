@@ -125,7 +125,7 @@ namespace DataLayer.Data
 		/// </summary>
 		public int DeleteDocumentsType(string id)
 		{
-			return this.Execute("DELETE FROM DocumentsType WHERE IdDocumentsType = @id::uuid", new { id });
+			return this.DeleteById("DocumentsType", id);
 		}
 
 		/// <summary>
@@ -281,7 +281,7 @@ namespace DataLayer.Data
 		/// </summary>
 		public int DeleteMaterialRequestOptions(string id)
 		{
-			return this.Execute("DELETE FROM MaterialRequestOptions WHERE IdMaterialRequestOptions = @id::uuid", new { id });
+			return this.DeleteById("MaterialRequestOptions", id);
 		}
 
 		/// <summary>
@@ -315,7 +315,7 @@ namespace DataLayer.Data
 		/// </summary>
 		public int DeleteHoursPackageReasonsConfigurations(string id)
 		{
-			return this.Execute("DELETE FROM HoursPackageReasonsConfigurations WHERE IdHoursPackageReasonsConfigurations = @id::uuid", new { id });
+			return this.DeleteById("HoursPackageReasonsConfigurations", id);
 		}
 
 		/// <summary>

@@ -47,6 +47,14 @@ namespace DataLayer.Data
 			return this.Run(sql, args, command => command.ExecuteScalar() is object value && value != DBNull.Value ? value : null);
 		}
 
+		/// <summary>
+		/// Remove a linha da tabela pelo id (coluna Id{table}).
+		/// </summary>
+		protected int DeleteById(string table, string id)
+		{
+			return this.Execute($"DELETE FROM {table} WHERE Id{table} = @id::uuid", new { id });
+		}
+
 		private T Run<T>(string sql, object args, Func<NpgsqlCommand, T> action)
 		{
 			try

@@ -341,14 +341,6 @@ namespace DataLayer.Data
 		}
 
 		/// <summary>
-		/// Remove a linha da tabela pelo id (coluna Id{table})
-		/// </summary>
-		private int DeleteById(string table, string id)
-		{
-			return this.Execute($"DELETE FROM {table} WHERE Id{table} = @id::uuid", new { id });
-		}
-
-		/// <summary>
 		/// Obtêm as linhas da tabela dos funcionários da lista que se sobrepõem às datas; com <paramref name="onlyApproved"/> só as aprovadas
 		/// </summary>
 		private DataTable GetOverlapping(string table, string listIdEmployees, DateTime startDate, DateTime endDate, bool onlyApproved)

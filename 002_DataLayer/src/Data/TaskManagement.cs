@@ -73,7 +73,7 @@ namespace DataLayer.Data
 		/// </summary>
 		public int DeleteTaskManagementEmployeesOrMachinesMovementsById(string idTaskManagementEmployeesOrMachinesMovements)
 		{
-			return this.Execute("DELETE FROM TaskManagementEmployeesOrMachinesMovements WHERE IdTaskManagementEmployeesOrMachinesMovements = @idTaskManagementEmployeesOrMachinesMovements::uuid", new { idTaskManagementEmployeesOrMachinesMovements });
+			return this.DeleteById("TaskManagementEmployeesOrMachinesMovements", idTaskManagementEmployeesOrMachinesMovements);
 		}
 
 		/// <summary>
