@@ -10,7 +10,7 @@ namespace DataLayer.Tests
 		static DateTime D(int month, int day) => new DateTime(DateTime.Today.Year, month, day);
 
 		/// <summary>
-		/// A fresh department with A (overdue in March: a newer invalid record is ignored), B (on time: its latest
+		/// A fresh department with A (overdue in March: a newer invalid record and a renewal made in April are ignored), B (on time: its latest
 		/// valid record wins over an older one), C (next date on 15 March: to be made) and N (no record).
 		/// </summary>
 		string Seed()
@@ -21,6 +21,7 @@ namespace DataLayer.Tests
 			E("N");
 			this.Layer.AddEmployeesProofOfLife(a, D(1, 1), D(2, 10), D(1, 2), "", true);
 			this.Layer.AddEmployeesProofOfLife(a, D(1, 20), D(12, 1), D(1, 20), "", false);
+			this.Layer.AddEmployeesProofOfLife(a, D(4, 1), D(12, 1), D(4, 1), "", true);
 			this.Layer.AddEmployeesProofOfLife(b, D(1, 3), D(2, 1), D(1, 3), "", true);
 			this.Layer.AddEmployeesProofOfLife(b, D(1, 5), D(6, 1), D(1, 6), "", true);
 			this.Layer.AddEmployeesProofOfLife(c, D(1, 4), D(3, 15), D(3, 20), "", true);
@@ -75,7 +76,7 @@ namespace DataLayer.Tests
 
 			var year = this.Layer.GetEmployeesProofOfLifeByYear(dep);
 			Assert.Equal(12, year.Rows.Count);
-			Assert.Equal("03-01:1113", Counts(year).Split(' ')[2]);
+			Assert.Equal("03-01:1113 04-01:2103", string.Join(" ", Counts(year).Split(' ')[2..4]));
 
 			var report = this.Layer.GetProofOfLifeReport(D(1, 2), D(1, 5), dep);
 			Assert.Equal("AB", Names(report));

@@ -305,7 +305,8 @@ namespace DataLayer.Data
 		/// <summary>
 		/// Monta a consulta <paramref name="select"/> das provas de vida sobre os CTEs: Periods (PeriodStart, PeriodEnd) de <paramref name="periods"/>;
 		/// Staff, os funcionários dos departamentos de @listDepartments (ids separados por vírgulas) com o nome do departamento (Department);
-		/// Status, uma linha por período e funcionário com a sua última prova de vida válida (maior DateProofOfLife) e o estado nesse período:
+		/// Status, uma linha por período e funcionário com a sua última prova de vida válida feita até ao fim do período (maior DateProofOfLife
+		/// igual ou anterior a PeriodEnd; as feitas depois não contam para ele) e o estado nesse período:
 		/// 2 fora de prazo quando DateNextProofOfLife é anterior ao período, 1 em dia quando é posterior a ele, 3 a ser efetuada quando cai
 		/// dentro dele, NULL sem prova de vida válida; 4 (todas) são os estados 1 a 3.
 		/// </summary>
@@ -314,11 +315,11 @@ namespace DataLayer.Data
 			return $@"WITH Periods AS (SELECT s::timestamp AS PeriodStart, e::timestamp AS PeriodEnd FROM ({periods}) p (s, e)),
 				Staff AS (SELECT e.IdEmployees, e.Name, e.Number, e.IdDepartment, d.Name AS Department FROM Employees e
 					LEFT JOIN Departments d ON d.IdDepartment = e.IdDepartment WHERE e.IdDepartment = ANY(string_to_array(@listDepartments, ',')::uuid[])),
-				Latest AS (SELECT DISTINCT ON (IdEmployees) * FROM EmployeesProofOfLife WHERE Valid ORDER BY IdEmployees, DateProofOfLife DESC),
 				Status AS (SELECT p.PeriodStart, p.PeriodEnd, s.*, l.Id, l.DateProofOfLife, l.DateNextProofOfLife, l.DateRealProofOfLife, l.Notes,
 					CASE WHEN l.DateNextProofOfLife::date < p.PeriodStart THEN 2 WHEN l.DateNextProofOfLife::date > p.PeriodEnd THEN 1
 					WHEN l.Id IS NOT NULL THEN 3 END AS Status
-					FROM Periods p CROSS JOIN Staff s LEFT JOIN Latest l ON l.IdEmployees = s.IdEmployees)
+					FROM Periods p CROSS JOIN Staff s LEFT JOIN LATERAL (SELECT * FROM EmployeesProofOfLife e WHERE e.Valid AND e.IdEmployees = s.IdEmployees
+						AND e.DateProofOfLife::date <= p.PeriodEnd ORDER BY e.DateProofOfLife DESC LIMIT 1) l ON true)
 				{select}";
 		}
 
