@@ -23,7 +23,7 @@ namespace time.track.logic.Dtos
 		/// maiúsculas. Uma propriedade sem coluna, ou com a coluna a NULL, fica com o seu valor por omissão.
 		/// </summary>
 		/// <param name="convert">Com <see langword="true"/> converte um valor cujo tipo difere do da propriedade
-		/// (por exemplo uma data para texto); com <see langword="false"/> essa propriedade fica com o valor por omissão.</param>
+		/// (por exemplo uma data para texto, no formato da cultura atual); com <see langword="false"/> essa propriedade fica com o valor por omissão.</param>
 		public static T MapDataRowToObject<T>(DataRow row, bool convert) where T : new()
 		{
 			var item = new T();
@@ -42,7 +42,7 @@ namespace time.track.logic.Dtos
 				}
 				else if (convert)
 				{
-					property.SetValue(item, type == typeof(Guid) ? Guid.Parse(value.ToString()) : Convert.ChangeType(value, type, CultureInfo.InvariantCulture));
+					property.SetValue(item, type == typeof(Guid) ? Guid.Parse(value.ToString()) : Convert.ChangeType(value, type, CultureInfo.CurrentCulture));
 				}
 			}
 			return item;

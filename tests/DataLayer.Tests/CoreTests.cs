@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -35,11 +36,15 @@ namespace DataLayer.Tests
 		public void EmployeeDetailsWithDepartment()
 		{
 			string idDepartment = Insert("Departments", new { Name = "Sales" });
-			string idEmployee = Insert("Employees", new { Name = "Rui", Number = 7, IdDepartment = idDepartment, JoinDate = new DateTime(2020, 3, 1) });
+			string idEmployee = Insert("Employees", new { Name = "Rui", Number = 7, IdDepartment = idDepartment, JoinDate = new DateTime(2020, 3, 25) });
 
+			var culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("pt-PT");
 			var details = this.Layer.GetEmployeeDetailsDto(idEmployee);
+			DateTime joinDate = DateTime.Parse(details.Employee.JoinDate);
+			CultureInfo.CurrentCulture = culture;
 			Assert.Equal(7, details.Employee.Number);
-			Assert.Equal(2020, DateTime.Parse(details.Employee.JoinDate).Year);
+			Assert.Equal(new DateTime(2020, 3, 25), joinDate);
 			Assert.Equal("Sales", details.Department.Name);
 			Assert.Null(this.Layer.GetEmployeeDetailsDto(Guid.NewGuid().ToString()));
 		}
