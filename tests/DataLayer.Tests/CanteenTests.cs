@@ -36,6 +36,8 @@ namespace DataLayer.Tests
 			string ana = Insert("Employees", new { Name = "Ana" }), rui = Insert("Employees", new { Name = "Rui" });
 			Assert.Equal(0, Make(ana, m[1] + "," + m[2] + "," + m[3]));
 			Assert.Equal(0, Make(ana, m[1]));
+			Assert.Equal(0, Make(ana, ""));
+			Assert.Equal(0, Make(ana, Guid.NewGuid().ToString(), individual: true));
 			Assert.Equal(1, Make(rui, m[1], individual: true));
 			Assert.Equal(1, Make(ana, m[1] + "," + m[2]));
 			Assert.Equal(-10, Make(ana, m[3]));

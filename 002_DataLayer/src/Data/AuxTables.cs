@@ -11,7 +11,8 @@ namespace DataLayer.Data
 		/// <summary>
 		/// Reserva para o funcionário, na data, cada prato do menu da lista idCanteenMenuPlates (ids separados por vírgulas).
 		/// Com onlyOnePlateType só aceita um prato de cada tipo de prato; sem allowSelectIndividualPlates os pratos têm de cobrir
-		/// todos os tipos de prato que o menu oferece nessa data (refeição completa); caso contrário retorna 0.
+		/// todos os tipos de prato que o menu oferece nessa data (refeição completa); caso contrário, ou com a lista vazia ou um id que não
+		/// seja um prato do menu, retorna 0.
 		/// -10 caso já tenha reservas nessa data, -20 caso o período de reserva tenha passado (ver ReservationPeriodAllows),
 		/// -30 caso tenha reservas já processadas nessa data.
 		/// </summary>
@@ -27,7 +28,8 @@ namespace DataLayer.Data
 				return -20;
 			}
 			var args = new { idEmployees, idCanteenMenuPlates, dateReservation, onlyOnePlateType, allowSelectIndividualPlates };
-			if (this.Scalar(@"SELECT (NOT @onlyOnePlateType OR count(*) = count(DISTINCT p.IdCanteenPlatesType))
+			if (this.Scalar(@"SELECT count(*) > 0 AND count(*) = cardinality(string_to_array(@idCanteenMenuPlates, ','))
+					AND (NOT @onlyOnePlateType OR count(*) = count(DISTINCT p.IdCanteenPlatesType))
 					AND (@allowSelectIndividualPlates OR count(DISTINCT p.IdCanteenPlatesType) = (SELECT count(DISTINCT p2.IdCanteenPlatesType)
 						FROM CanteenMenuPlates m2 JOIN CanteenPlates p2 ON p2.IdCanteenPlates = m2.IdCanteenPlates WHERE m2.Date = @dateReservation::date
 						AND m2.IdCanteenMenu IN (SELECT IdCanteenMenu FROM CanteenMenuPlates WHERE IdCanteenMenuPlates = ANY(string_to_array(@idCanteenMenuPlates, ',')::uuid[]))))
