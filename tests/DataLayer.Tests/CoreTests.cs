@@ -82,6 +82,7 @@ namespace DataLayer.Tests
 			var all = this.Layer.GetAllDocumentsType();
 			string idContract = all.Select("name = 'Contract'")[0]["iddocumentstype"].ToString();
 			string idPassport = all.Select("name = 'Passport'")[0]["iddocumentstype"].ToString();
+			all.Rows[0]["name"] = "Edited by the caller";
 
 			Assert.Equal(-10, this.Layer.UpdateDocumentsType(idPassport, "Contract"));
 			Assert.Equal(1, this.Layer.UpdateDocumentsType(idPassport, "Id card"));

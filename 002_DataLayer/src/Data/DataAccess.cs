@@ -13,7 +13,7 @@ namespace DataLayer.Data
 		/// <summary>
 		/// Executa uma consulta. Cada propriedade de <paramref name="args"/> é o parâmetro @nome do mesmo nome.
 		/// </summary>
-		/// <returns>Retorna as linhas, ou <see langword="null"/> caso ocorra um erro.</returns>
+		/// <returns>Retorna as linhas, com as colunas editáveis, ou <see langword="null"/> caso ocorra um erro.</returns>
 		protected DataTable Query(string sql, object args = null)
 		{
 			return this.Run(sql, args, command =>
@@ -23,6 +23,10 @@ namespace DataLayer.Data
 				using (var reader = command.ExecuteReader())
 				{
 					dataTable.Load(reader);
+				}
+				foreach (DataColumn column in dataTable.Columns)
+				{
+					column.ReadOnly = false;
 				}
 				return dataTable;
 			});
