@@ -24,11 +24,11 @@ namespace DataLayer.Tests
 			builder.Database = "timetrack_tests";
 			Environment.SetEnvironmentVariable("TIMETRACK_DB", builder.ConnectionString);
 			var dir = new DirectoryInfo(AppContext.BaseDirectory);
-			while (!File.Exists(Path.Combine(dir.FullName, "002_DataLayer/sql/schema.sql")))
+			while (!File.Exists(Path.Combine(dir.FullName, "DataLayer/sql/schema.sql")))
 			{
 				dir = dir.Parent;
 			}
-			Run(builder.ConnectionString, File.ReadAllText(Path.Combine(dir.FullName, "002_DataLayer/sql/schema.sql")));
+			Run(builder.ConnectionString, File.ReadAllText(Path.Combine(dir.FullName, "DataLayer/sql/schema.sql")));
 		}
 
 		static void Run(string connectionString, params string[] commands)
