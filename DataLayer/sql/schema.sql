@@ -169,7 +169,7 @@ CREATE TABLE Reasons (
 	Abbreviation text
 );
 
--- [J5 J6] Reservas da cantina e exportação para o PHC
+-- Reservas da cantina e exportação para o PHC
 
 CREATE TABLE CanteenMenu (
 	IdCanteenMenu uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -203,7 +203,7 @@ CREATE TABLE CanteenMenuReservations (
 	SentToPhc bool NOT NULL DEFAULT false
 );
 
--- [J7 J10-J16] Utilizadores, escalas, zonas de acesso, emails, pedidos de material, pacotes de horas, exceções, reasons
+-- Utilizadores, escalas, zonas de acesso, emails, pedidos de material, pacotes de horas, exceções, reasons
 
 CREATE TABLE ScalesServices (
 	IdScalesServices uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -262,7 +262,7 @@ CREATE TABLE ExceptionTypes (
 	Name text
 );
 
--- [J17 J18] Provas de vida
+-- Provas de vida
 
 CREATE TABLE EmployeesProofOfLife (
 	Id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -274,7 +274,7 @@ CREATE TABLE EmployeesProofOfLife (
 	Valid bool NOT NULL DEFAULT true
 );
 
--- [J9 J19-J25] Documentos, centros de custo, ajudas de custo, listas, parâmetros, ausências e férias, limpezas
+-- Documentos, centros de custo, ajudas de custo, listas, parâmetros, ausências e férias, limpezas
 
 CREATE TABLE EmployeesDocumentsType (
 	IdEmployeesDocumentsType uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -363,7 +363,7 @@ CREATE TABLE Exceptions (
 	Date timestamp NOT NULL
 );
 
--- [J26-J31] Dias de trabalho, refeições, dias bloqueados, horários, alterações de horário
+-- Dias de trabalho, refeições, dias bloqueados, horários, alterações de horário
 
 CREATE TABLE WorkResume (
 	IdWorkResume uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -423,7 +423,7 @@ CREATE TABLE SchedulesChangesRequest (
 	DeletedAt timestamp
 );
 
--- [J32-J34] Tarefas e registos de trabalho
+-- Tarefas e registos de trabalho
 
 CREATE TABLE Machines (
 	IdMachines uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -450,7 +450,7 @@ CREATE TABLE TaskManagementEmployeesOrMachinesMovements (
 	Observations text
 );
 
--- [J35-J39] Exportação e consultas de movimentos, avisos, alertas
+-- Exportação e consultas de movimentos, avisos, alertas
 
 CREATE TABLE Warnings (
 	IdWarning uuid PRIMARY KEY DEFAULT gen_random_uuid(),

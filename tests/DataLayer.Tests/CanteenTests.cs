@@ -32,7 +32,7 @@ namespace DataLayer.Tests
 		[Fact]
 		public void ReserveListConfirmAndDelete()
 		{
-			var m = Menu("J5 " + Guid.NewGuid());
+			var m = Menu("Menu " + Guid.NewGuid());
 			string ana = Insert("Employees", new { Name = "Ana" }), rui = Insert("Employees", new { Name = "Rui" });
 			Assert.Equal(0, Make(ana, m[1] + "," + m[2] + "," + m[3]));
 			Assert.Equal(0, Make(ana, m[1]));
@@ -80,7 +80,7 @@ namespace DataLayer.Tests
 		[Fact]
 		public void ConfirmedReservationsToPhc()
 		{
-			string name = "J6 " + Guid.NewGuid();
+			string name = "Phc " + Guid.NewGuid();
 			var m = Menu(name);
 			Assert.Equal(m[0], this.Layer.GetCanteenMenuByName(name).Rows.Cast<DataRow>().Single()["idcanteenmenu"].ToString());
 			Assert.Single(this.Layer.GetCanteenPlatesByName("Fish " + name).Rows);
