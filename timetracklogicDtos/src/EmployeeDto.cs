@@ -19,7 +19,7 @@ namespace time.track.logic.Dtos
         {
             get;
             set;
-        } = Guid.Parse("2f890c23-f934-4b95-ad6d-8a7cbda52b22");
+        } = Oids.idEmployee;
 
         public string Name
         {
@@ -327,13 +327,13 @@ namespace time.track.logic.Dtos
         {
             get;
             set;
-        } = Guid.Parse("2f890c23-f934-4b95-ad6d-8a7cbda52b22");
+        } = Oids.idEmployee;
 
         public Guid IdSuperior
         {
             get;
             set;
-        } = Guid.Parse("2f890c23-f934-4b95-ad6d-8a7cbda52b22");
+        } = Oids.idEmployee;
 
         public string ActiveDirName
         {

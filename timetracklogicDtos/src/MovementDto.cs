@@ -18,7 +18,7 @@ namespace time.track.logic.Dtos
         {
             get;
             set;
-        } = Guid.Parse("2f890c23-f934-4b95-ad6d-8a7cbda52b22");
+        } = Oids.idEmployee;
 
         /// <summary>
         /// Date is stored alongside separate Day, Month and Year fields that start at 0. Nothing
