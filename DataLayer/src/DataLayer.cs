@@ -822,9 +822,9 @@ namespace DataLayer
 
         #region [Closed to employees]
 
-        public int ChangeWorkResumeClosedToEmployeesState(string idWorkResume, bool closeclosedToEmployeesStateState)
+        public int ChangeWorkResumeClosedToEmployeesState(string idWorkResume, bool closedToEmployeesState)
         {
-            return this.dbSchedules.ChangeWorkResumeClosedToEmployeesState(idWorkResume, closeclosedToEmployeesStateState);
+            return this.dbSchedules.ChangeWorkResumeClosedToEmployeesState(idWorkResume, closedToEmployeesState);
         }
         
         public bool CheckIfDayIsLockedToEmployees(string idEmployees, DateTime date)
@@ -1100,15 +1100,13 @@ namespace DataLayer
 
             if (dt?.Rows.Count > 0)
             {
-                UserDto userDto = SharedUtils.MapDataRowToObject<UserDto>(dt.Rows[0], false);
-
-                return userDto;
+                return SharedUtils.MapDataRowToObject<UserDto>(dt.Rows[0], false);
             }
 
             return null;
         }
 
-        public time.track.logic.Dtos.ScheduleDto GetScheduleDto(string idSchedules)
+        public ScheduleDto GetScheduleDto(string idSchedules)
         {
             DataTable dt = this.dbSchedules.GetSchedule(idSchedules);
 

@@ -82,9 +82,9 @@ namespace DataLayer.Data
 		/// <summary>
 		/// Altera se o dia de trabalho está fechado aos funcionários; 0 caso o dia não exista
 		/// </summary>
-		public int ChangeWorkResumeClosedToEmployeesState(string idWorkResume, bool closeclosedToEmployeesStateState)
+		public int ChangeWorkResumeClosedToEmployeesState(string idWorkResume, bool closedToEmployeesState)
 		{
-			return this.SetWorkResume(idWorkResume, "ClosedToEmployees", closeclosedToEmployeesStateState);
+			return this.SetWorkResume(idWorkResume, "ClosedToEmployees", closedToEmployeesState);
 		}
 
 		/// <summary>
