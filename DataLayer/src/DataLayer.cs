@@ -1149,7 +1149,7 @@ namespace DataLayer
         {
             DataTable dt;
 
-            if (idRoles == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+            if (idRoles == time.track.logic.Oids.idRolesAdmin.ToString())
             {
                 dt = this.dbAuxTables.GetAllFunctions();
             }
